@@ -16,7 +16,7 @@ namespace FlightLib
 
     /// <summary>
     /// Events the marker raises on the host's sink, at DispIds 1 through 11. Eight of the eleven
-    /// pass the rhothorLink device plus a ref bool Continue, and whatever the handler leaves in
+    /// pass the alroliaLink device plus a ref bool Continue, and whatever the handler leaves in
     /// Continue is handed back to the control when the call returns.
     /// </summary>
     [ComImport, Guid("BFB506BB-76B2-4987-934F-96D217001179"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FNonExtensible)]
@@ -34,7 +34,7 @@ namespace FlightLib
         /// by value and only Continue flows back.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(2)]
-        void SetLaserParams([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, int Target, int PwrPulseRate, double Power, int QswPulseRate, double QswPulseWidth, [In, MarshalAs(UnmanagedType.BStr)] string Tag, ref bool Continue);
+        void SetLaserParams([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, int Target, int PwrPulseRate, double Power, int QswPulseRate, double QswPulseWidth, [In, MarshalAs(UnmanagedType.BStr)] string Tag, ref bool Continue);
         /// <summary>
         /// Same shape as MarkingFinished; the two are told apart only by DispId 1 versus 3.
         /// </summary>
@@ -45,23 +45,23 @@ namespace FlightLib
         /// passed by value, so a handler can read but not alter them.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(4)]
-        void SetTable([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, int Target, double X, double Y, double Z, double A, double B, double C, ref bool Continue);
+        void SetTable([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, int Target, double X, double Y, double Z, double A, double B, double C, ref bool Continue);
         /// <summary>
         /// Msg arrives as a BSTR converted to a managed string; unlike SetMessage, this event
         /// offers only Continue to write back.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(5)]
-        void AddMessage([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, int Target, [In, MarshalAs(UnmanagedType.BStr)] string Msg, ref bool Continue);
+        void AddMessage([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, int Target, [In, MarshalAs(UnmanagedType.BStr)] string Msg, ref bool Continue);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(6)]
-        void AddTable([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, int Target, double X, double Y, double Z, double A, double B, double C, ref bool Continue);
+        void AddTable([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, int Target, double X, double Y, double Z, double A, double B, double C, ref bool Continue);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(7)]
-        void AddLaserParams([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, int Target, int PwrPulseRate, double Power, int QswPulseRate, double QswPulseWidth, [In, MarshalAs(UnmanagedType.BStr)] string Tag, ref bool Continue);
+        void AddLaserParams([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, int Target, int PwrPulseRate, double Power, int QswPulseRate, double QswPulseWidth, [In, MarshalAs(UnmanagedType.BStr)] string Tag, ref bool Continue);
         /// <summary>
         /// Differs from AddMessage by a second ref flag, Suspend; the handler may set both, and
         /// both values go back to the control.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(8)]
-        void SetMessage([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, int Target, [In, MarshalAs(UnmanagedType.BStr)] string Msg, ref bool Continue, ref bool Suspend);
+        void SetMessage([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, int Target, [In, MarshalAs(UnmanagedType.BStr)] string Msg, ref bool Continue, ref bool Suspend);
         /// <summary>
         /// Identifies the finished process by ProcessID alongside its error code, with no device
         /// argument.
@@ -75,14 +75,14 @@ namespace FlightLib
         /// is no Target argument here.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(10)]
-        void MillToolStep([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, ref double MillSize, ref double MillFeed, ref double Orientation, double MillDepth, ref double TileWidth, ref double TileHeight, ref double TableSnapX, ref double TableClipX, ref double TableSnapY, ref double TableClipY, ref double TableSpeedLimit, ref int TableSpeedProfile, 
+        void MillToolStep([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, ref double MillSize, ref double MillFeed, ref double Orientation, double MillDepth, ref double TileWidth, ref double TileHeight, ref double TableSnapX, ref double TableClipX, ref double TableSnapY, ref double TableClipY, ref double TableSpeedLimit, ref int TableSpeedProfile, 
             ref bool Continue);
         /// <summary>
         /// Passes two coordinate triples, X to Z and ScannerX to ScannerZ, by value; only Continue
         /// can be changed.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(11)]
-        void AddCamera([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, int Target, double X, double Y, double Z, double ScannerX, double ScannerY, double ScannerZ, ref bool Continue);
+        void AddCamera([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, int Target, double X, double Y, double Z, double ScannerX, double ScannerY, double ScannerZ, ref bool Continue);
     }
 
     /// <summary>
@@ -91,26 +91,26 @@ namespace FlightLib
     /// type export.
     /// </summary>
     [ComVisible(false)]
-    public delegate void _DFlightMarkerEvents_AddCameraEventHandler([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, int Target, double X, double Y, double Z, double ScannerX, double ScannerY, double ScannerZ, ref bool Continue);
+    public delegate void _DFlightMarkerEvents_AddCameraEventHandler([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, int Target, double X, double Y, double Z, double ScannerX, double ScannerY, double ScannerZ, ref bool Continue);
 
     /// <summary>
     /// Mirrors AddLaserParams; must stay in step with it.
     /// </summary>
     [ComVisible(false)]
-    public delegate void _DFlightMarkerEvents_AddLaserParamsEventHandler([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, int Target, int PwrPulseRate, double Power, int QswPulseRate, double QswPulseWidth, [In, MarshalAs(UnmanagedType.BStr)] string Tag, ref bool Continue);
+    public delegate void _DFlightMarkerEvents_AddLaserParamsEventHandler([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, int Target, int PwrPulseRate, double Power, int QswPulseRate, double QswPulseWidth, [In, MarshalAs(UnmanagedType.BStr)] string Tag, ref bool Continue);
 
     /// <summary>
     /// Mirrors AddMessage, which has no Suspend flag.
     /// </summary>
     [ComVisible(false)]
-    public delegate void _DFlightMarkerEvents_AddMessageEventHandler([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, int Target, [In, MarshalAs(UnmanagedType.BStr)] string Msg, ref bool Continue);
+    public delegate void _DFlightMarkerEvents_AddMessageEventHandler([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, int Target, [In, MarshalAs(UnmanagedType.BStr)] string Msg, ref bool Continue);
 
     /// <summary>
     /// Mirrors AddTable; its signature equals the SetTable delegate's, yet the two stay separate
     /// types.
     /// </summary>
     [ComVisible(false)]
-    public delegate void _DFlightMarkerEvents_AddTableEventHandler([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, int Target, double X, double Y, double Z, double A, double B, double C, ref bool Continue);
+    public delegate void _DFlightMarkerEvents_AddTableEventHandler([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, int Target, double X, double Y, double Z, double A, double B, double C, ref bool Continue);
 
     /// <summary>
     /// Mirrors MarkingFinished, taking only the error code.
@@ -122,7 +122,7 @@ namespace FlightLib
     /// Mirrors MillToolStep, keeping MillDepth as the one by-value parameter among the ref ones.
     /// </summary>
     [ComVisible(false)]
-    public delegate void _DFlightMarkerEvents_MillToolStepEventHandler([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, ref double MillSize, ref double MillFeed, ref double Orientation, double MillDepth, ref double TileWidth, ref double TileHeight, ref double TableSnapX, ref double TableClipX, ref double TableSnapY, ref double TableClipY, ref double TableSpeedLimit, ref int TableSpeedProfile, 
+    public delegate void _DFlightMarkerEvents_MillToolStepEventHandler([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, ref double MillSize, ref double MillFeed, ref double Orientation, double MillDepth, ref double TileWidth, ref double TileHeight, ref double TableSnapX, ref double TableClipX, ref double TableSnapY, ref double TableClipY, ref double TableSpeedLimit, ref int TableSpeedProfile, 
         ref bool Continue);
 
     /// <summary>
@@ -135,19 +135,19 @@ namespace FlightLib
     /// Mirrors SetLaserParams.
     /// </summary>
     [ComVisible(false)]
-    public delegate void _DFlightMarkerEvents_SetLaserParamsEventHandler([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, int Target, int PwrPulseRate, double Power, int QswPulseRate, double QswPulseWidth, [In, MarshalAs(UnmanagedType.BStr)] string Tag, ref bool Continue);
+    public delegate void _DFlightMarkerEvents_SetLaserParamsEventHandler([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, int Target, int PwrPulseRate, double Power, int QswPulseRate, double QswPulseWidth, [In, MarshalAs(UnmanagedType.BStr)] string Tag, ref bool Continue);
 
     /// <summary>
     /// Mirrors SetMessage, including both ref flags.
     /// </summary>
     [ComVisible(false)]
-    public delegate void _DFlightMarkerEvents_SetMessageEventHandler([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, int Target, [In, MarshalAs(UnmanagedType.BStr)] string Msg, ref bool Continue, ref bool Suspend);
+    public delegate void _DFlightMarkerEvents_SetMessageEventHandler([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, int Target, [In, MarshalAs(UnmanagedType.BStr)] string Msg, ref bool Continue, ref bool Suspend);
 
     /// <summary>
     /// Mirrors SetTable.
     /// </summary>
     [ComVisible(false)]
-    public delegate void _DFlightMarkerEvents_SetTableEventHandler([In, MarshalAs(UnmanagedType.Interface)] rhothorLink Device, int Target, double X, double Y, double Z, double A, double B, double C, ref bool Continue);
+    public delegate void _DFlightMarkerEvents_SetTableEventHandler([In, MarshalAs(UnmanagedType.Interface)] alroliaLink Device, int Target, double X, double Y, double Z, double A, double B, double C, ref bool Continue);
 
     /// <summary>
     /// Mirrors SimulationFinished.
