@@ -209,6 +209,8 @@ namespace BeaconCU16
 
 	static class Program
 	{
+		[DllImport("libc")] static extern int symlink(string target, string linkpath);
+
 		static int Main(string[] args)
 		{
 			Beacon rUnit = new Beacon(Option(args, "--seed", 1));
@@ -219,7 +221,11 @@ namespace BeaconCU16
 			rUnit.BiasY = Option(args, "--bias-y", -10);
 			rUnit.Spread = Option(args, "--spread", 8);
 			Pty rPty = new Pty();
-			Console.WriteLine("Beacon-CU16 port: " + rPty.Path);
+			// The program's port setting defaults to COM1, which Mono opens as a file of that name in
+			// the current folder: a link there leads it to this port.
+			System.IO.File.Delete("COM1");
+			symlink(rPty.Path, "COM1");
+			Console.WriteLine("Beacon-CU16 port: " + rPty.Path + ", linked as COM1");
 			rPty.Serve(rUnit);
 			return 0;
 		}
