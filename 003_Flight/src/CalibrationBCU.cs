@@ -617,10 +617,12 @@ public class CalibrationBCU : Form
         }
         else 
         {
-            tbRows.Text=_CalRows.ToString() ;
-            tbCols.Text=_CalCols.ToString() ;
-            tbWidth.Text=_CalW.ToString("0.0") ;
-            tbHeight.Text=_CalH.ToString("0.0") ;
+            // Each assignment re-reads all four boxes through TextChanged, so the values are taken first.
+            int c=_CalCols, r=_CalRows ; double w=_CalW, h=_CalH ;
+            tbRows.Text=r.ToString() ;
+            tbCols.Text=c.ToString() ;
+            tbWidth.Text=w.ToString("0.0") ;
+            tbHeight.Text=h.ToString("0.0") ;
         }
     }
 

@@ -55,15 +55,12 @@ namespace Flight.Properties {
             }
         }
         
-        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("COM1")]
         public string BeaconPort {
             get {
                 return ((string)(this["BeaconPort"]));
-            }
-            set {
-                this["BeaconPort"] = value;
             }
         }
         
