@@ -539,6 +539,8 @@ public class CalibrationBCU : Form
             }
             else if (_CalState==CalState.Cancelled)
             {
+                // The aborted run has ended, so table moves and the sensor test work again.
+                _CalState=CalState.Idle ;
                 return HwState.Error ;
             }
             else if (_CalState==CalState.Table && _BeaconTgt.TableInPosition)
