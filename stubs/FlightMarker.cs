@@ -29,6 +29,8 @@ namespace FlightLib
 		public void Abort()
 		{
 			Console.WriteLine("marker abort");
+			if (Device != null)
+				Device.rtAbort();
 		}
 	}
 }

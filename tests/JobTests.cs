@@ -187,6 +187,16 @@ public class JobTests
         Assert.False(rPoints.All(p => p.Sampled));
         Assert.Null(rig.Main._Link.Calibration);
         Assert.Equal("", Ui.Text(dlg, "lblRemaining"));
+        // Aborted after START, with the beacon's ERR still to be read.
+        rig.Unit.Errors = 1;
+        Ui.Click(dlg, "btnRun");
+        yield return () => Ui.State(dlg) == "Measure";
+        Ui.Click(dlg, "btnAbort");
+        yield return rig.Ready;
+        DateTime rUntil = DateTime.Now.AddMilliseconds(300);
+        yield return () => DateTime.Now > rUntil;
+        Assert.Equal(1, Count(rig.Out, "< ERR"));
+        Assert.Equal(0, Count(rig.Out, "> DIAM=900"));
         yield return () => !rig.Main._TableCommand;
         MachineTable rTable = Ui.Get<MachineTable>(rig.Main, "_Table");
         double rX = rTable.X;
@@ -308,6 +318,7 @@ public class JobTests
         yield return () => rSensor.ImageIndex == 4;
         Assert.Matches("_SWP[^_]*SMAX[^_]*_SWP[^_]*SMAX", rig.Out);
         Ui.Call(dlg, "btnSensor_MouseUp", Ui.Get<Button>(dlg, "btnSensor"), rMouse);
+        Assert.Equal(1, Count(rig.Out, "marker abort"));
         Assert.Equal(1, Count(rig.Out, "abort"));
         yield return () => Ui.State(dlg) == "Idle";
         int rScans = Count(rig.Out, "> _SWP");

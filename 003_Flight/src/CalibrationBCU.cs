@@ -446,7 +446,7 @@ public class CalibrationBCU : Form
                 }
                 return HwState.Error ;
             }
-            else if (_CalState==CalState.Measure || rReply.StartsWith("ERR"))
+            else if (_Sample!=null && (_CalState==CalState.Measure || rReply.StartsWith("ERR")))
             {
                 lblSensor.ImageIndex=4 ;
                 _CalState=CalState.Idle ;

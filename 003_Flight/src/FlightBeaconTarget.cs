@@ -222,8 +222,8 @@ namespace Flight
 
 		public override void OnSensorTestStop() 
 		{
-			// The abort goes to the marker while detached and straight to the link while attached.
-			if (!_Attached)
+			// While attached the marker holds the link, so the abort goes to the marker, else to the link.
+			if (_Attached)
 				_Master.FlightMarker.Abort();
 			else
 				_Link.rtAbort();
