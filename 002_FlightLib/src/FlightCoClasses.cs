@@ -23,13 +23,6 @@ namespace FlightLib
     {
     }
 
-    /// <summary>
-    /// A font, measured through IFlightFont.
-    /// </summary>
-    public interface FlightFont : IFlightFont
-    {
-    }
-
     [ComVisible(false)]
     public interface _DFlightLayoutsEvents_Event
     {

@@ -337,7 +337,7 @@ namespace FlightLib
         /// The value is sent as an In interface pointer, so nothing is marshaled back through it.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(4)]
-        void set_Data(int Nr, [In, MarshalAs(UnmanagedType.Interface)] FlightFont p1);
+        void set_Data(int Nr, [In, MarshalAs(UnmanagedType.Interface)] FlightSurface p1);
         /// <summary>
         /// Like the pen methods, AddSurface and RemoveSurface take no arguments.
         /// </summary>
