@@ -16,7 +16,7 @@ namespace FlightLib
     /// <summary>
     ///Dispatch interface for FlightColors Control.
     ///</summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("473DC7FB-5125-49E6-A2BE-475C96111538")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport()]
@@ -145,7 +145,7 @@ namespace FlightLib
     /// hands it back to the control when the call returns. Shift is passed by value, so any change
     /// to it stays with the handler.
     /// </summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("58D4433B-F310-42CC-9D9A-AF701C5D3241")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport()]
@@ -233,7 +233,7 @@ namespace FlightLib
     /// <summary>
     ///Dispatch interface for FlightEditor Control.
     ///</summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("C9D82CF9-44EF-418C-8114-94F20E313A05")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport()]
@@ -277,7 +277,7 @@ namespace FlightLib
     /// other three controls, this one has no key, DropDown, Change or Click events, so keyboard
     /// input to the editor cannot be watched through this type.
     /// </summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("DD429814-6E9C-43E3-B272-014E63713A24")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport()]
@@ -300,7 +300,7 @@ namespace FlightLib
     /// <summary>
     ///Dispatch interface for FlightFonts Control.
     ///</summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("AB4A8A57-E2E1-4F65-B691-5F7471E520C1")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport()]
@@ -400,7 +400,7 @@ namespace FlightLib
     /// example with GetXML. The fonts control's Load and Store use DispIds 10 and 11, while the
     /// colours control uses 13 and 14. This is harmless, because binding is per interface.
     /// </summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("636DC152-9A0A-4E42-A756-3A019C204C13")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport()]
@@ -488,7 +488,7 @@ namespace FlightLib
     /// <summary>
     ///Dispatch interface for FlightLayouts Control.
     ///</summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("01FD6D96-03F1-4CCB-BB4E-9AA19A8E66FD")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport()]
@@ -568,7 +568,7 @@ namespace FlightLib
     /// strings cross as BSTRs. As with the other key events, the ref KeyAscii in KeyPress lets a
     /// handler return a replacement code to the control.
     /// </summary>
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [Guid("74672155-BD25-45F0-8D9E-5B27193DBD1A")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     [ComImport()]

@@ -14,7 +14,7 @@ namespace FlightLib
     /// Creating an instance needs the component with this GUID to be registered on the machine, or
     /// COM activation fails.
     /// </summary>
-    [Guid("2333AC14-87FD-4C9C-8C85-035842C1D486"), ComSourceInterfaces("FlightLib._DFlightLayoutsEvents\0\0"), ClassInterface((short) 0), TypeLibType((short) 34), ComImport]
+    [Guid("2333AC14-87FD-4C9C-8C85-035842C1D486"), ComSourceInterfaces("FlightLib._DFlightLayoutsEvents\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), ComImport]
     public class FlightLayoutsClass : _DFlightLayouts, FlightLayouts, _DFlightLayoutsEvents_Event
     {
         /// <summary>
