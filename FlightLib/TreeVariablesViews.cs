@@ -403,7 +403,7 @@ namespace FlightLib
         /// </summary>
         [DispId(12)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        double ClientToDocX(short Y);
+        double ClientToDocX(short X);
         
         /// <summary>
         /// Same signature as ClientToDocX, but a separate control method reached through DispId 13.

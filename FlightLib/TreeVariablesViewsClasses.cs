@@ -409,12 +409,11 @@ namespace FlightLib
 
         /// <summary>
         /// Takes a short, so a client coordinate held in an int must be cast, and values outside
-        /// -32768 to 32767 wrap: (short)40000 becomes -25536. The parameter is named Y even though
-        /// this is the X conversion.
+        /// -32768 to 32767 wrap: (short)40000 becomes -25536.
         /// </summary>
         [DispId(12)]
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-        public virtual extern double ClientToDocX(short Y);
+        public virtual extern double ClientToDocX(short X);
 
         /// <summary>
         /// Has the same short-to-double shape as ClientToDocX, with the same wrap for out-of-range
