@@ -284,25 +284,25 @@ public class CalibrationBCU : Form
                 // time spent on it against the last point's duration. Example: 9 points, current
                 // Index 2, half the expected time gone: (7-0.5)/9 = 0.72, so the bar shows 278 of
                 // 1000.
-                double rppll=((double) rUnmeasured-Math.Min(1.0, (double) rTicks/(double) _TicksCounter))/((double) _Measurement.Count) ;
+                double rRemaining=(rUnmeasured-Math.Min(1.0, (double) rTicks/_TicksCounter))/_Measurement.Count ;
 
-                pgCalibration.Value=(int) Math.Min(1000.0, 1000.0-Math.Round(1000.0*rppll)) ;
+                pgCalibration.Value=(int) Math.Min(1000.0, 1000.0-Math.Round(1000.0*rRemaining)) ;
                 // Estimated seconds left: remaining points times the per-point time in ms, minus
                 // the time already spent, divided by 1000. Example: 7 points at 3000 ms with 1500
                 // ms gone gives 19 s.
-                long rMeasureTicks=((long) rUnmeasured*(Math.Max(_TicksCounter, rTicks)/10000)-rTicks/10000)/1000 ;
+                long rSecondsLeft=(rUnmeasured*(Math.Max(_TicksCounter, rTicks)/10000)-rTicks/10000)/1000 ;
 
                 lblRemaining.Text=string.Format("Progress: {0:0}%, ", pgCalibration.Value*100d/pgCalibration.Maximum) ;
                             
                 // Above 100 s the estimate is shown in minutes rounded up, e.g. 150 s gives 3
                 // minutes. A negative estimate adds no text.
-                if (rMeasureTicks>100)
+                if (rSecondsLeft>100)
                 {
-                    lblRemaining.Text+=(((long) rMeasureTicks+59)/60).ToString()+" minutes remaining" ;
+                    lblRemaining.Text+=((rSecondsLeft+59)/60).ToString()+" minutes remaining" ;
                 }
-                else if (rMeasureTicks>=0)
+                else if (rSecondsLeft>=0)
                 {
-                    lblRemaining.Text+=((long) rMeasureTicks).ToString()+" seconds remaining" ;
+                    lblRemaining.Text+=rSecondsLeft.ToString()+" seconds remaining" ;
                 }
             }
             else
@@ -647,8 +647,8 @@ public class CalibrationBCU : Form
         {
             // SetCalibrationParams makes rows greater than 1 here too, so neither division is by
             // zero.
-            double rDx=_CalW/(double) (_CalCols-1) ;
-            double rDy=_CalH/(double) (_CalRows-1) ;
+            double rDx=_CalW/(_CalCols-1) ;
+            double rDy=_CalH/(_CalRows-1) ;
             for (int r=0; r<_CalRows; r++)
             {
                 for (int c=0; c<_CalCols; c++)
@@ -888,7 +888,7 @@ public class CalibrationBCU : Form
     {
         PointF rPoint=new PointF() ;
 
-        PointF rCenter=new PointF((float) (panelInfo.Width/2), (float) (panelInfo.Height/2)) ;
+        PointF rCenter=new PointF(panelInfo.Width/2, panelInfo.Height/2) ;
         Graphics rG=e.Graphics ;
         
         // Pixels per offset unit. Example: a 245 px panel at zoom 0.5 gives 480*0.5*245/20 = 2940,
@@ -1036,32 +1036,32 @@ public class CalibrationBCU : Form
 
     private void btnTableXmin_Click(object sender, EventArgs e)
     {
-        OnTableJog(-0.001*(double) _TableUnit, 0.0, 0.0) ;
+        OnTableJog(-0.001*_TableUnit, 0.0, 0.0) ;
     }
 
     private void btnTableXplus_Click(object sender, EventArgs e)
     {
-        OnTableJog(0.001*(double) _TableUnit, 0.0, 0.0) ;
+        OnTableJog(0.001*_TableUnit, 0.0, 0.0) ;
     }
 
     private void btnTableYmin_Click(object sender, EventArgs e)
     {
-        OnTableJog(0.0, -0.001*(double) _TableUnit, 0.0) ;
+        OnTableJog(0.0, -0.001*_TableUnit, 0.0) ;
     }
 
     private void btnTableYplus_Click(object sender, EventArgs e)
     {
-        OnTableJog(0.0, 0.001*(double) _TableUnit, 0.0) ;
+        OnTableJog(0.0, 0.001*_TableUnit, 0.0) ;
     }
 
     private void btnTableZmin_Click(object sender, EventArgs e)
     {
-        OnTableJog(0.0, 0.0, -0.001*(double) _TableUnit) ;
+        OnTableJog(0.0, 0.0, -0.001*_TableUnit) ;
     }
 
     private void btnTableZplus_Click(object sender, EventArgs e)
     {
-        OnTableJog(0.0, 0.0, 0.001*(double) _TableUnit) ;
+        OnTableJog(0.0, 0.0, 0.001*_TableUnit) ;
     }
 
     private void btnTableCalRef_Click(object sender, EventArgs e)
