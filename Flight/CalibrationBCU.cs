@@ -604,18 +604,17 @@ public class CalibrationBCU : Form
     {
         if (Save)
         {
-            int c=_CalRows ;
-            int r=_CalCols ;
+            int r=_CalRows ;
+            int c=_CalCols ;
             double w=_CalW ;
             double h=_CalH ;
             // TryParse leaves 0 on a failed parse, so an empty or non-numeric box collapses the
-            // grid to one point or the size to 10. c receives the row count and r the column
-            // count, and they are passed in the Columns, Rows order.
-            int.TryParse(tbRows.Text, out c) ;
-            int.TryParse(tbCols.Text, out r) ;
+            // grid to one point or the size to 10.
+            int.TryParse(tbRows.Text, out r) ;
+            int.TryParse(tbCols.Text, out c) ;
             double.TryParse(tbWidth.Text, out w) ;
             double.TryParse(tbHeight.Text, out h) ;
-            SetCalibrationParams(r, c, w, h) ;
+            SetCalibrationParams(c, r, w, h) ;
         }
         else 
         {
