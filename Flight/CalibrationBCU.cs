@@ -138,7 +138,7 @@ public class CalibrationBCU : Form
         }
     }
 
-    public int CalColums
+    public int CalColumns
     {
         get { return _CalCols ; }
     }

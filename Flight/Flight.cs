@@ -59,7 +59,7 @@ namespace Flight
 			using (CalibrationBCU dlg = new CalibrationBCU(rSettings.BeaconPort, new FlightBeaconTarget(this), rSettings.CalColumns, rSettings.CalRows, rSettings.CalWidth, rSettings.CalHeight))
 			{
 				dlg.ShowDialog(this);
-				rSettings.CalColumns = dlg.CalColums;
+				rSettings.CalColumns = dlg.CalColumns;
 				rSettings.CalRows = dlg.CalRows;
 				rSettings.CalWidth = dlg.CalWidth;
 				rSettings.CalHeight = dlg.CalHeight;

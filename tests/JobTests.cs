@@ -80,7 +80,7 @@ public class JobTests
 
         Ui.Get<TextBox>(dlg, "tbRows").Text = "";
         Assert.Single(rPoints);
-        Assert.Equal(1, dlg.CalColums);
+        Assert.Equal(1, dlg.CalColumns);
         Ui.Get<TextBox>(dlg, "tbRows").Text = "4";
         Ui.Get<TextBox>(dlg, "tbWidth").Text = "x";
         Assert.Equal(10.0, dlg.CalWidth);

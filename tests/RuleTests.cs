@@ -21,7 +21,7 @@ public class RuleTests
             Func<int, int, double, double, string> rGrid = (c, r, w, h) =>
             {
                 Ui.Call(dlg, "SetCalibrationParams", c, r, w, h);
-                return string.Join(" ", dlg.CalColums, dlg.CalRows, dlg.CalWidth, dlg.CalHeight);
+                return string.Join(" ", dlg.CalColumns, dlg.CalRows, dlg.CalWidth, dlg.CalHeight);
             };
             Assert.Equal("33 33 10 10", rGrid(34, 40, 9.9, -5));
             Assert.Equal("2 33 10 10", rGrid(2, 33, 10, 10));
