@@ -10,7 +10,7 @@ using Xunit;
 using Sample = Flight.CalibrationBCU.BcuSample;
 
 /// <summary>
-/// One test a job, through the main window, the dialog and the stand-ins.
+/// What a user does, one test each, through the main window, the dialog and the stand-ins.
 /// </summary>
 public class JobTests
 {

@@ -9,7 +9,8 @@ using Xunit;
 using Sample = Flight.CalibrationBCU.BcuSample;
 
 /// <summary>
-/// The rules that the jobs rest on.
+/// The dialog's rules: grid limits, the spiral order, error and battery levels, the calibration
+/// file and the progress estimate.
 /// </summary>
 public class RuleTests
 {
